@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+using System.Xml;
+using UnityEngine;
+
+
+/// <summary>
+/// Reads the bundled Data/AchievementInfo text asset into id and xbox_id pairs.
+/// </summary>
+public class AchievementInfoParser
+{
+    private XmlDocument _xml;
+
+    /// <summary>
+    /// Kept between calls, so a second ParseAchievementInfo on the same instance returns every
+    /// entry twice.
+    /// </summary>
+    List<AchievementInfo> achievements = new List<AchievementInfo>();
+
+    public List<AchievementInfo> ParseAchievementInfo()
+    {
+        _xml = new XmlDocument();
+        _xml.LoadXml(((TextAsset)Resources.Load("Data/AchievementInfo", typeof(TextAsset))).text);
+
+        foreach (XmlNode xmlNode in _xml)
+        {
+            if (xmlNode.Name == "achievements")
+            {
+                foreach (XmlNode gameFolderNode in xmlNode.ChildNodes)
+                {
+                    // Only achievement elements directly under the achievements root are read.
+                    if (gameFolderNode.Name == "achievement" && gameFolderNode.Attributes != null)
+                    {
+                        // Each achievement element needs both an id and an xbox_id attribute.
+                        string tempID = gameFolderNode.Attributes["id"].Value;
+                        string tempXboxID = gameFolderNode.Attributes["xbox_id"].Value;
+
+                        AchievementInfo achInfo = new AchievementInfo(tempID, tempXboxID);
+
+                        achievements.Add(achInfo);
+                    }
+                }
+            }
+        }
+        return achievements;
+    }
+}

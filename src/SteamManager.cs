@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Only one SteamManager component is allowed per GameObject.
+/// </summary>
+[DisallowMultipleComponent]
+public class SteamManager : MonoBehaviour
+{
+}
