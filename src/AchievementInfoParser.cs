@@ -11,13 +11,13 @@ public class AchievementInfoParser
     private XmlDocument _xml;
 
     /// <summary>
-    /// Kept between calls, so a second ParseAchievementInfo on the same instance returns every
-    /// entry twice.
+    /// Made anew by each ParseAchievementInfo, so every call returns each entry once.
     /// </summary>
     List<AchievementInfo> achievements = new List<AchievementInfo>();
 
     public List<AchievementInfo> ParseAchievementInfo()
     {
+        achievements = new List<AchievementInfo>();
         _xml = new XmlDocument();
         _xml.LoadXml(((TextAsset)Resources.Load("Data/AchievementInfo", typeof(TextAsset))).text);
 

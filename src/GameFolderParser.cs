@@ -11,8 +11,7 @@ public class GameFolderParser
     private XmlDocument _xml;
 
     /// <summary>
-    /// Never cleared, so each GetGameFolders call on the same instance appends the whole file again
-    /// and returns duplicates.
+    /// Made anew by each GetGameFolders, so every call returns each entry once.
     /// </summary>
     List<GameFolder> gameFolders = new List<GameFolder>();
 
@@ -25,6 +24,7 @@ public class GameFolderParser
 
     private void ParseGameFolders()
     {
+        gameFolders = new List<GameFolder>();
         _xml = new XmlDocument();
         _xml.LoadXml(((TextAsset)Resources.Load("Data/GameFolders", typeof(TextAsset))).text);
 

@@ -1,0 +1,6 @@
+/// <summary>
+/// The minigames of location 7.
+/// </summary>
+public class Loc07MGManager : LocationMGManager<Loc07MGManager>
+{
+}

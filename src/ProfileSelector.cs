@@ -1,0 +1,6 @@
+/// <summary>
+/// The profile selector.
+/// </summary>
+public class ProfileSelector : Panel<ProfileSelector>
+{
+}
