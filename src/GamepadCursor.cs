@@ -86,9 +86,25 @@ public class GamepadCursor : MonoBehaviour {
     }
 
     public void SetCursorTarget(Transform target) {
+        transform.position = target.position;
     }
 
     void Update() {
+        if (!gamepadLocked) {
+            float lx = Input.GetAxis(xboxLX), ly = Input.GetAxis(xboxLY), rx = Input.GetAxis(xboxRX), ry = Input.GetAxis(xboxRY);
+            MoveCursor(lx * Time.deltaTime, ly * Time.deltaTime, rx * Time.deltaTime, ry * Time.deltaTime);
+            CheckMoveButtons(lx, ly, rx, ry);
+        }
+        // Keeps the cursor inside the camera's view.
+        Vector3 cameraPosition = Camera.main.transform.position;
+        clampedWorldPos = new Vector2(Mathf.Clamp(transform.position.x, cameraPosition.x - maxWidth, cameraPosition.x + maxWidth),
+            Mathf.Clamp(transform.position.y, cameraPosition.y - maxHeight, cameraPosition.y + maxHeight));
+        transform.position = new Vector3(clampedWorldPos.x, clampedWorldPos.y, transform.position.z);
+        cursorImage.enabled = visible;
+        if (Input.GetKeyDown(KeyCode.JoystickButton0)) {
+            PlayCursorPressAnimation();
+        }
+        DetectRaycastHit();
     }
 
     public void PlayCursorPressAnimation() {
@@ -100,6 +116,9 @@ public class GamepadCursor : MonoBehaviour {
     /// stored so PressOnCollider can act on it later.
     /// </summary>
     private void DetectRaycastHit() { 
+        if (!itemTaken) {
+            cursorImage.sprite = mainCursor;
+        }
         hit = Physics2D.Raycast(transform.position, Vector2.zero);
         if (hit.collider != null) {
             // Logs only when the hovered object changes name, so holding still over one object
@@ -109,7 +128,7 @@ public class GamepadCursor : MonoBehaviour {
                 Debug.Log("Something gets hit. Name: " + hit.collider.gameObject.name);
             }
             // The cursor sprite is left alone while an item is carried, so the item copy stays the
-            // visual. Nothing here restores the main sprite when the hit has no changer component.
+            // visual. Without a changer component under it, the cursor keeps the main sprite.
             if (!itemTaken) {
                 if (hit.collider.gameObject.GetComponent<CursorGearChanger>()) {
                     cursorImage.sprite = gearCursor;

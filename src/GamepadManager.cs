@@ -249,6 +249,7 @@ public class GamepadManager : MonoBehaviour {
     /// pressed; Shift toggles them. Errors are swallowed when no inventory list exists.
     /// </summary>
     private void DetectingShowInventoryHintButton() {
+        bool triggersWerePressed = backTriggersPressed;
 
         if (Input.GetAxis(xboxRT) > 0f || Input.GetAxis(xboxLT) > 0f) {
             backTriggersPressed = true;
@@ -256,14 +257,12 @@ public class GamepadManager : MonoBehaviour {
             backTriggersPressed = false;
         }
 
-        if (Input.GetKeyDown(KeyCode.LeftShift) || Input.GetKeyDown(KeyCode.RightShift) || backTriggersPressed) {
+        if (!shiftPressed && (Input.GetKeyDown(KeyCode.LeftShift) || Input.GetKeyDown(KeyCode.RightShift) || backTriggersPressed)) {
             shiftPressed = true;
-        }
-
-        if (shiftPressed) {
+        } else if (shiftPressed) {
             // A second Shift press or releasing both triggers clears the flag. Without Shift, the
             // hints are re-shown every frame while the flag stays set.
-            if (Input.GetKeyDown(KeyCode.LeftShift) || Input.GetKeyDown(KeyCode.RightShift) || backTriggersPressed == false) {
+            if (Input.GetKeyDown(KeyCode.LeftShift) || Input.GetKeyDown(KeyCode.RightShift) || (triggersWerePressed && !backTriggersPressed)) {
                 shiftPressed = false;
                 try {
                     InventoryListManager.Instance.ShowAllHints(false);
@@ -304,11 +303,11 @@ public class GamepadManager : MonoBehaviour {
     }
 
     private bool IsJoystickExist() {
-        return false;
+        return System.Array.Exists(Input.GetJoystickNames(), name => !string.IsNullOrEmpty(name));
     }
 
     public void ShowAllGamepadElements (bool value) {
-        GamepadElement[] elements = FindObjectsOfType<GamepadElement>();
+        GamepadElement[] elements = FindObjectsOfType<GamepadElement>(true);
         foreach (GamepadElement element in elements) {
             element.gameObject.SetActive(value);
         }
