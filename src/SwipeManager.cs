@@ -46,11 +46,13 @@ public class SwipeManager : MonoBehaviour
 
     private void Update()
     { 
+        CheckFilling();
+        SwipeTouch();
+        SwipeMouse();
     }
 
     /// <summary>
-    /// Not called from the shown Update, so the 2-second re-enable only happens if something else
-    /// calls it.
+    /// Called each frame from Update, so swipes come back 2 seconds after Reset.
     /// </summary>
     private void CheckFilling()
     {
@@ -107,49 +109,74 @@ public class SwipeManager : MonoBehaviour
                 {
                     secondPressPos = new Vector2(t.position.x, t.position.y);
 
-                    // The Vector3 result is narrowed back to Vector2 on assignment.
-                    currentSwipe = new Vector3(secondPressPos.x - firstPressPos.x, secondPressPos.y - firstPressPos.y);
-
-                    Debug.Log(currentSwipe);
-
-                    // Vertical checks come first, so a diagonal past the threshold on both axes
-                    // counts as up or down.
-                    if (active)
-                    {
-                        // Example: start (100, 100), end (150, 700) gives (50, 600); 600 > 500
-                        // yields "up".
-                        if (currentSwipe.y > swipeCorrection)
-                        {
-                            Debug.Log("up swipe");
-
-                            ToArea("up");
-                        }
-                        else if (currentSwipe.y < -swipeCorrection)
-                        {
-                            Debug.Log("down swipe");
-
-                            ToArea("down");
-                        }
-                        else if (currentSwipe.x < -swipeCorrection)
-                        {
-                            Debug.Log("left swipe");
-
-                            ToArea("left");
-                        }
-                        else if (currentSwipe.x > swipeCorrection)
-                        {
-                            Debug.Log("right swipe");
-
-                            ToArea("right");
-                        }
-                    }
+                    CheckSwipeDirection();
                 }
             }
         }
     }
 
+    /// <summary>
+    /// The same swipe as SwipeTouch, with the left mouse button.
+    /// </summary>
     public void SwipeMouse()
     {
+        if (DragHandler.itemBeingDragged != null)
+        {
+            if (Input.GetMouseButtonDown(0))
+            {
+                firstPressPos = new Vector2(Input.mousePosition.x, Input.mousePosition.y);
+            }
+
+            if (Input.GetMouseButtonUp(0))
+            {
+                secondPressPos = new Vector2(Input.mousePosition.x, Input.mousePosition.y);
+
+                CheckSwipeDirection();
+            }
+        }
+    }
+
+    /// <summary>
+    /// Turns the swipe from firstPressPos to secondPressPos into a direction for the location's camera.
+    /// </summary>
+    private void CheckSwipeDirection()
+    {
+        // The Vector3 result is narrowed back to Vector2 on assignment.
+        currentSwipe = new Vector3(secondPressPos.x - firstPressPos.x, secondPressPos.y - firstPressPos.y);
+
+        Debug.Log(currentSwipe);
+
+        // Vertical checks come first, so a diagonal past the threshold on both axes
+        // counts as up or down.
+        if (active)
+        {
+            // Example: start (100, 100), end (150, 700) gives (50, 600); 600 > 500
+            // yields "up".
+            if (currentSwipe.y > swipeCorrection)
+            {
+                Debug.Log("up swipe");
+
+                ToArea("up");
+            }
+            else if (currentSwipe.y < -swipeCorrection)
+            {
+                Debug.Log("down swipe");
+
+                ToArea("down");
+            }
+            else if (currentSwipe.x < -swipeCorrection)
+            {
+                Debug.Log("left swipe");
+
+                ToArea("left");
+            }
+            else if (currentSwipe.x > swipeCorrection)
+            {
+                Debug.Log("right swipe");
+
+                ToArea("right");
+            }
+        }
     }
 
     /// <summary>
