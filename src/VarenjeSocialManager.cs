@@ -29,6 +29,7 @@ public class VarenjeSocialManager : MonoBehaviour
     // Use this for initialization
     void Start()
     {
+        login();
     }
 
     public void UnlockAchievement(string achievementID)
@@ -38,8 +39,7 @@ public class VarenjeSocialManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Never called in the shown code; authenticates the local user and logs their profile and
-    /// achievement lists.
+    /// Called from Start; authenticates the local user and logs their profile and achievement lists.
     /// </summary>
     private void login()
     {

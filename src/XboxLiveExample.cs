@@ -15,7 +15,7 @@ public class XboxLiveExample : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-
+        debugText = XboxLiveManager.Instance.debugText;
     }
 
     private void OnGUI()
