@@ -1,7 +1,5 @@
 // Stand-in for the Unity engine, not the engine itself: the devices, read from what the host
 // (StandIn) sets for the frame.
-using System.Linq;
-
 namespace UnityEngine
 {
     public static class Input
@@ -28,7 +26,7 @@ namespace UnityEngine
             StandIn.mouseButtonsDown.Clear();
             StandIn.mouseButtonsUp.Clear();
             StandIn.touches.Clear();
-            StandIn.axes.Keys.ToList().ForEach(axis => StandIn.axes[axis] = 0f);
+            StandIn.axes.Clear();
         }
     }
 
@@ -40,7 +38,7 @@ namespace UnityEngine
         public TouchPhase phase;
     }
 
-    public enum TouchPhase { Began, Moved, Ended }
+    public enum TouchPhase { Began, Ended }
 
     public enum CursorLockMode { None, Locked }
 
