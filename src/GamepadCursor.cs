@@ -238,8 +238,8 @@ public class GamepadCursor : MonoBehaviour {
     }
 
     /// <summary>
-    /// Right stick input overrides left when both move, but each active stick still translates
-    /// once, so both together move twice: the right vector at normal then slow speed.
+    /// Each active stick translates once by its own vector: the left at normal speed, the right
+    /// at slow speed.
     /// </summary>
     public void MoveCursor(float lx, float ly, float rx, float ry) {
         if (GamepadManager.Instance.gamepadExist) {
@@ -250,10 +250,10 @@ public class GamepadCursor : MonoBehaviour {
                 movement_vector = new Vector2(rx, ry);
             }
             if (lx != 0f || ly != 0f) {
-                transform.Translate(movement_vector * speed, Space.Self);
+                transform.Translate(new Vector3(lx, ly) * speed, Space.Self);
             }
             if (rx != 0f || ry != 0f) {
-                transform.Translate(movement_vector * speedSlow, Space.Self);
+                transform.Translate(new Vector3(rx, ry) * speedSlow, Space.Self);
             }
         }
     }

@@ -46,6 +46,7 @@ public class SplashScreenManager : MonoBehaviour
         yield return www;
 
         texture = www.texture;
+        www.Dispose();
 
         if (imageName == "splash 1")
         {

@@ -37,13 +37,15 @@ namespace UnityEngine
     }
 
     // Reads a local file; its texture's size comes from the PNG header.
-    public class WWW
+    public class WWW : System.IDisposable
     {
         private readonly byte[] bytes;
 
         public WWW(string url) => bytes = File.ReadAllBytes(url);
 
         public Texture2D texture => new Texture2D { width = BigEndian(16), height = BigEndian(20) };
+
+        public void Dispose() { }
 
         private int BigEndian(int offset) => bytes[offset] << 24 | bytes[offset + 1] << 16 | bytes[offset + 2] << 8 | bytes[offset + 3];
     }
