@@ -1,9 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Base of the minigame parts that the gamepad cursor grabs: the held part follows the cursor until it
-/// is
-/// released.
+/// Base of the minigame parts that the gamepad cursor grabs: the held part follows the cursor until
+/// it is released.
 /// </summary>
 public class GrabbedPart<T> : MonoBehaviour where T : GrabbedPart<T>
 {

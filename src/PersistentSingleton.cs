@@ -2,8 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Base of the managers kept across scenes: the first instance wins and survives scene loads; a later
-/// copy
-/// destroys its own GameObject.
+/// copy destroys its own GameObject.
 /// </summary>
 public class PersistentSingleton<T> : MonoBehaviour where T : PersistentSingleton<T>
 {
