@@ -62,12 +62,8 @@ namespace UnityEngine
             frame = 0;
             inFrame = false;
             Time.time = 0;
-            keysDown.Clear();
-            axes.Clear();
-            touches.Clear();
+            Input.ResetInputAxes();
             joystickNames.Clear();
-            mouseButtonsDown.Clear();
-            mouseButtonsUp.Clear();
             mousePosition = default;
             labels.Clear();
             openedURL = null;
