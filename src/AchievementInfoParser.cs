@@ -25,14 +25,14 @@ public class AchievementInfoParser
         {
             if (xmlNode.Name == "achievements")
             {
-                foreach (XmlNode gameFolderNode in xmlNode.ChildNodes)
+                foreach (XmlNode achievementNode in xmlNode.ChildNodes)
                 {
                     // Only achievement elements directly under the achievements root are read.
-                    if (gameFolderNode.Name == "achievement" && gameFolderNode.Attributes != null)
+                    if (achievementNode.Name == "achievement" && achievementNode.Attributes != null)
                     {
                         // Each achievement element needs both an id and an xbox_id attribute.
-                        string tempID = gameFolderNode.Attributes["id"].Value;
-                        string tempXboxID = gameFolderNode.Attributes["xbox_id"].Value;
+                        string tempID = achievementNode.Attributes["id"].Value;
+                        string tempXboxID = achievementNode.Attributes["xbox_id"].Value;
 
                         AchievementInfo achInfo = new AchievementInfo(tempID, tempXboxID);
 

@@ -25,10 +25,10 @@ public class SplashScreenManager : MonoBehaviour
         if (skipSplash)
             SceneManager.LoadScene("Loading");
         else
-            StartCoroutine(LoadMainMenu(3));
+            StartCoroutine(LoadLoadingScene(3));
     }
 
-    private IEnumerator LoadMainMenu(int seconds)
+    private IEnumerator LoadLoadingScene(int seconds)
     {
         yield return new WaitForSeconds(seconds);
 

@@ -183,43 +183,43 @@ public class SwipeManager : MonoBehaviour
     /// Does nothing while GameManager reports a window open, or in scenes other than Loc01 to
     /// Loc07.
     /// </summary>
-    private void ToArea(string swipeDirestion)
+    private void ToArea(string swipeDirection)
     {
         if (!GameManager.Instance.GetWindowStatus())
         {
             if (SceneManager.GetActiveScene().name == "Loc01")
             {
-                Loc01SmoothCamera2D.Instance.Swipe(swipeDirestion);
+                Loc01SmoothCamera2D.Instance.Swipe(swipeDirection);
             }
 
             else if (SceneManager.GetActiveScene().name == "Loc02")
             {
-                Loc02SmoothCamera2D.Instance.Swipe(swipeDirestion);
+                Loc02SmoothCamera2D.Instance.Swipe(swipeDirection);
             }
 
             else if (SceneManager.GetActiveScene().name == "Loc03")
             {
-                Loc03Camera.Instance.Swipe(swipeDirestion);
+                Loc03Camera.Instance.Swipe(swipeDirection);
             }
 
             else if (SceneManager.GetActiveScene().name == "Loc04")
             {
-                Loc04Camera.Instance.Swipe(swipeDirestion);
+                Loc04Camera.Instance.Swipe(swipeDirection);
             }
 
             else if (SceneManager.GetActiveScene().name == "Loc05")
             {
-                Loc05Camera.Instance.Swipe(swipeDirestion);
+                Loc05Camera.Instance.Swipe(swipeDirection);
             }
 
             else if (SceneManager.GetActiveScene().name == "Loc06")
             {
-                Loc06Camera.Instance.Swipe(swipeDirestion);
+                Loc06Camera.Instance.Swipe(swipeDirection);
             }
 
             else if (SceneManager.GetActiveScene().name == "Loc07")
             {
-                Loc07Camera.Instance.Swipe(swipeDirestion);
+                Loc07Camera.Instance.Swipe(swipeDirection);
             }
         }
     }

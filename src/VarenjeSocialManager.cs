@@ -34,8 +34,9 @@ public class VarenjeSocialManager : MonoBehaviour
 
     public void UnlockAchievement(string achievementID)
     {
-        // 100.0 marks the achievement fully complete; load logs whether the report went through.
-        Social.ReportProgress(achievementID, 100.0, load);
+        // 100.0 marks the achievement fully complete; progressReported logs whether the report went
+        // through.
+        Social.ReportProgress(achievementID, 100.0, progressReported);
     }
 
     /// <summary>
@@ -92,7 +93,7 @@ public class VarenjeSocialManager : MonoBehaviour
         });
     }
 
-    void load(bool result)
+    void progressReported(bool result)
     {
         if (result)
         {
