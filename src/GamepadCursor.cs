@@ -15,7 +15,6 @@ public class GamepadCursor : MonoBehaviour {
     public float speedSlow = 5f;
     public bool gamepadLocked; // Player can't move cursor in this case
     private Animator anim;
-    private Vector3 movement_vector;
     private Vector2 clampedWorldPos;
     private string hitObjectName = "";
 
@@ -243,12 +242,6 @@ public class GamepadCursor : MonoBehaviour {
     /// </summary>
     public void MoveCursor(float lx, float ly, float rx, float ry) {
         if (GamepadManager.Instance.gamepadExist) {
-            if (lx != 0f || ly != 0f) {
-                movement_vector = new Vector2(lx, ly);
-            }
-            if (rx != 0f || ry != 0f) {
-                movement_vector = new Vector2(rx, ry);
-            }
             if (lx != 0f || ly != 0f) {
                 transform.Translate(new Vector3(lx, ly) * speed, Space.Self);
             }

@@ -38,9 +38,8 @@ public class SplashScreenManager : MonoBehaviour
 
     public IEnumerator LoadSprite(string imageName)
     {
-        string path = "";
         // Files must be named "splash 1.png" and "splash 2.png" in StreamingAssets/Logo.
-        path = Application.streamingAssetsPath + "/Logo/" + imageName + ".png";
+        string path = Application.streamingAssetsPath + "/Logo/" + imageName + ".png";
 
         WWW www = new WWW(path);
         yield return www;

@@ -141,8 +141,7 @@ public class SwipeManager : MonoBehaviour
     /// </summary>
     private void CheckSwipeDirection()
     {
-        // The Vector3 result is narrowed back to Vector2 on assignment.
-        currentSwipe = new Vector3(secondPressPos.x - firstPressPos.x, secondPressPos.y - firstPressPos.y);
+        currentSwipe = new Vector2(secondPressPos.x - firstPressPos.x, secondPressPos.y - firstPressPos.y);
 
         Debug.Log(currentSwipe);
 

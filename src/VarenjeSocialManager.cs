@@ -44,7 +44,7 @@ public class VarenjeSocialManager : MonoBehaviour
     /// </summary>
     private void login()
     {
-        Social.localUser.Authenticate((System.Boolean success) => {
+        Social.localUser.Authenticate((bool success) => {
             if (success)
             {
                 Debug.Log("Authentication successful");
